@@ -1,5 +1,5 @@
 #:project ../src/faznews_mewmix.csproj
-// The start: does the hosts' part (BepInEx, Unity, Rain World, RWF) and prints the staging after each event.
+// Does what BepInEx, Unity, Rain World and RWF do for the mod, and prints the staging after each event.
 using RWF;
 
 new faznews_mewmix.Plugin().OnEnable();
